@@ -1,0 +1,19 @@
+// Stands in for what the Windows Phone SDK's XAML compiler generates from App.xaml.
+using System;
+using System.Windows;
+
+namespace 音乐网址导航集
+{
+    public partial class App
+    {
+        private bool _contentLoaded;
+
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+                return;
+            _contentLoaded = true;
+            Application.LoadComponent(this, new Uri("/音乐网址导航集;component/App.xaml", UriKind.Relative));
+        }
+    }
+}
