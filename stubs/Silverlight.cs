@@ -1,7 +1,6 @@
 // Stands in for the Silverlight for Windows Phone types that the app and its XAML use, which no
 // registry serves: the application, its elements and events, the XAML loading and navigation arguments.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Interop;
